@@ -91,32 +91,37 @@ namespace CSSample
 
 				NATOC.GetTrainPosition(out Pos_X, out Pos_Y, out LoopCount, out Angle);
 
-				form.Position_X.Text = Pos_X.ToString();
-				form.Position_Y.Text = Pos_Y.ToString();
-				form.Loop.Text = LoopCount.ToString();
-				form.Angle.Text = Angle.ToString();
-
 				// ｺﾝﾄﾛｰﾗ状態取得
 				short status;
 
 				NATOC.GetControlStatus(out status);
 
-				form.Check1.Checked = ((status & (short)NATOC.CONTROL_STATUS_START) != 0) ? true : false;
-				form.Check2.Checked = ((status & (short)NATOC.CONTROL_STATUS_DIRECT) != 0) ? true : false;
-				form.Check3.Checked = ((status & (short)NATOC.CONTROL_STATUS_POINT1) != 0) ? true : false;
-
-				// ｺﾝﾄﾛｰﾗ状態ｽｲｯﾁ操作
-				if ( ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0) && form.Stop_button.Enabled
-					|| ((status & (short)NATOC.CONTROL_STATUS_AUTO) != 0) && form.Start_button.Enabled )
+				// The form's own thread writes the boxes: under Mono a write from this thread can
+				// race the form's layout and painting.
+				form.Invoke((MethodInvoker)delegate
 				{
-					// These are rewritten only when the AUTO bit disagrees with the buttons. While
-					// AUTO is set, only Stop is enabled and the mode cannot change.
-					form.Start_button.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
-					form.Stop_button.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) != 0);
-					form.Radio1.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
-					form.Radio2.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
-					form.Radio3.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
-				}
+					form.Position_X.Text = Pos_X.ToString();
+					form.Position_Y.Text = Pos_Y.ToString();
+					form.Loop.Text = LoopCount.ToString();
+					form.Angle.Text = Angle.ToString();
+
+					form.Check1.Checked = ((status & (short)NATOC.CONTROL_STATUS_START) != 0) ? true : false;
+					form.Check2.Checked = ((status & (short)NATOC.CONTROL_STATUS_DIRECT) != 0) ? true : false;
+					form.Check3.Checked = ((status & (short)NATOC.CONTROL_STATUS_POINT1) != 0) ? true : false;
+
+					// ｺﾝﾄﾛｰﾗ状態ｽｲｯﾁ操作
+					if ( ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0) && form.Stop_button.Enabled
+						|| ((status & (short)NATOC.CONTROL_STATUS_AUTO) != 0) && form.Start_button.Enabled )
+					{
+						// These are rewritten only when the AUTO bit disagrees with the buttons. While
+						// AUTO is set, only Stop is enabled and the mode cannot change.
+						form.Start_button.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
+						form.Stop_button.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) != 0);
+						form.Radio1.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
+						form.Radio2.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
+						form.Radio3.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
+					}
+				});
 
 				Thread.Sleep(100);
 			}
