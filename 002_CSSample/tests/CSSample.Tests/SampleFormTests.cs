@@ -116,6 +116,14 @@ namespace CSSample.Tests
 			OnUi(() => button.PerformClick());
 		}
 
+		// From idle, picks the mode and clicks Start.
+		void StartIn(RadioButton mode)
+		{
+			Assert.True(WaitFor(Idle, 5));
+			OnUi(() => mode.Checked = true);
+			Click(form.Start_button);
+		}
+
 		void AssertMoving(bool moving)
 		{
 			int[] before = Position();
@@ -135,10 +143,7 @@ namespace CSSample.Tests
 		[Fact]
 		public void ControllerProgramRunsUntilStop()
 		{
-			Assert.True(WaitFor(Idle, 5));
-			OnUi(() => form.Radio2.Checked = true);
-
-			Click(form.Start_button);
+			StartIn(form.Radio2);
 			Assert.True(WaitFor(() => Auto() && form.Check1.Checked && form.Check2.Checked, 5));
 			AssertMoving(true);
 
@@ -150,10 +155,7 @@ namespace CSSample.Tests
 		[Fact]
 		public void ScriptedDriveRunsToItsEnd()
 		{
-			Assert.True(WaitFor(Idle, 5));
-			OnUi(() => form.Radio1.Checked = true);
-
-			Click(form.Start_button);
+			StartIn(form.Radio1);
 			Assert.True(WaitFor(() => Auto() && form.Check1.Checked && !form.Check2.Checked, 5));
 
 			// Three passes backward, then point 1 to branch and a stand near (376, 222).
@@ -170,10 +172,7 @@ namespace CSSample.Tests
 		[Fact]
 		public void StopCutsTheScriptedDriveShort()
 		{
-			Assert.True(WaitFor(Idle, 5));
-			OnUi(() => form.Radio1.Checked = true);
-
-			Click(form.Start_button);
+			StartIn(form.Radio1);
 			Assert.True(WaitFor(() => Auto() && form.Check1.Checked, 5));
 
 			// Stop in the 4 s wait after the first pass of (517, 415).
