@@ -105,21 +105,21 @@ namespace CSSample
 					form.Loop.Text = LoopCount.ToString();
 					form.Angle.Text = Angle.ToString();
 
-					form.Check1.Checked = ((status & (short)NATOC.CONTROL_STATUS_START) != 0) ? true : false;
-					form.Check2.Checked = ((status & (short)NATOC.CONTROL_STATUS_DIRECT) != 0) ? true : false;
-					form.Check3.Checked = ((status & (short)NATOC.CONTROL_STATUS_POINT1) != 0) ? true : false;
+					form.Check1.Checked = ((status & NATOC.CONTROL_STATUS_START) != 0) ? true : false;
+					form.Check2.Checked = ((status & NATOC.CONTROL_STATUS_DIRECT) != 0) ? true : false;
+					form.Check3.Checked = ((status & NATOC.CONTROL_STATUS_POINT1) != 0) ? true : false;
 
 					// ｺﾝﾄﾛｰﾗ状態ｽｲｯﾁ操作
-					if ( ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0) && form.Stop_button.Enabled
-						|| ((status & (short)NATOC.CONTROL_STATUS_AUTO) != 0) && form.Start_button.Enabled )
+					if ( ((status & NATOC.CONTROL_STATUS_AUTO) == 0) && form.Stop_button.Enabled
+						|| ((status & NATOC.CONTROL_STATUS_AUTO) != 0) && form.Start_button.Enabled )
 					{
 						// These are rewritten only when the AUTO bit disagrees with the buttons. While
 						// AUTO is set, only Stop is enabled and the mode cannot change.
-						form.Start_button.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
-						form.Stop_button.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) != 0);
-						form.Radio1.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
-						form.Radio2.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
-						form.Radio3.Enabled = ((status & (short)NATOC.CONTROL_STATUS_AUTO) == 0);
+						form.Start_button.Enabled = ((status & NATOC.CONTROL_STATUS_AUTO) == 0);
+						form.Stop_button.Enabled = ((status & NATOC.CONTROL_STATUS_AUTO) != 0);
+						form.Radio1.Enabled = ((status & NATOC.CONTROL_STATUS_AUTO) == 0);
+						form.Radio2.Enabled = ((status & NATOC.CONTROL_STATUS_AUTO) == 0);
+						form.Radio3.Enabled = ((status & NATOC.CONTROL_STATUS_AUTO) == 0);
 					}
 				});
 
