@@ -3,7 +3,7 @@
  * draws no camera picture: it simulates one train on a round track (centre (440, 320),
  * radius 120, 120 degrees of track a second) and the controller's status bits, so that the
  * sample program can run. Exports only what the program calls, with the signatures of
- * 002_CSSample/src/NATOC.cs. Each command call writes one line to stderr.
+ * src/NATOC.cs. Each command call writes one line to stderr.
  */
 #include <math.h>
 #include <pthread.h>
