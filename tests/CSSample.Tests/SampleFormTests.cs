@@ -50,7 +50,7 @@ namespace CSSample.Tests
 	}
 
 	/// <summary>
-	/// One test a job, through the shown form's public controls, with the NATOC.DLL stand-in of
+	/// Each use of the form, run through its public controls, with the NATOC.DLL stand-in of
 	/// stubs/NATOC beside the exe. Each test begins and ends with the controller idle.
 	/// </summary>
 	public class SampleFormTests : IClassFixture<ShownForm>
