@@ -43,9 +43,14 @@ namespace CSSample.Tests
 			for (int tries = 0; tries < 50 && (PositionAtStart == null || PositionAtStart.Contains("")); tries++)
 			{
 				Thread.Sleep(100);
-				PositionAtStart = (string[])Form.Invoke((Func<string[]>)(() =>
-					new[] { Form.Position_X.Text, Form.Position_Y.Text, Form.Loop.Text, Form.Angle.Text }));
+				PositionAtStart = (string[])Form.Invoke((Func<string[]>)(() => PositionTexts(Form)));
 			}
+		}
+
+		// X, Y, lap and angle as the polling thread last wrote them; call on the form's thread.
+		public static string[] PositionTexts(SampleForm form)
+		{
+			return new[] { form.Position_X.Text, form.Position_Y.Text, form.Loop.Text, form.Angle.Text };
 		}
 	}
 
@@ -86,11 +91,9 @@ namespace CSSample.Tests
 			return false;
 		}
 
-		// X, Y, lap and angle as the polling thread last wrote them.
 		int[] Position()
 		{
-			return OnUi(() => new[] { form.Position_X.Text, form.Position_Y.Text, form.Loop.Text, form.Angle.Text })
-				.Select(int.Parse).ToArray();
+			return OnUi(() => ShownForm.PositionTexts(form)).Select(int.Parse).ToArray();
 		}
 
 		bool Near(int x, int y, int range)
